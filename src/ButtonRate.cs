@@ -1,4 +1,5 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 public class ButtonRate : MonoBehaviour
 {
@@ -13,7 +14,7 @@ public class ButtonRate : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-       
+        GetComponent<Button>().onClick.AddListener(Click);
     }
     /// <summary>
     /// Every mode from 1 to 6 takes one from Total_Gold; any other mode only raises level.

@@ -8,7 +8,7 @@ public class QuitGame : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-       
+        GetComponent<Button>().onClick.AddListener(Click);
     }
 
     // Update is called once per frame

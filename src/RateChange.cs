@@ -25,6 +25,7 @@ public class RateChange : MonoBehaviour
         Costs[3] = 50;
         Costs[4] = 100;
         Costs[5] = 500;
+        GetComponent<Button>().onClick.AddListener(Click);
 
     }
     private void Click()

@@ -8,13 +8,13 @@ public class StartButton : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Leaves Scene_Lock as it is, unlike MainButton, so this path does not start the timed
-        // ticks.
         GameObject btobj = GameObject.Find("StartButton");
         btobj.GetComponent<Button>().onClick.AddListener(delegate { GoNextScene(btobj); });
     }
     public void GoNextScene(GameObject NScene)
     {
+        // Clears Scene_Lock so the timed ticks in GlobalControl run in the Main scene.
+        GlobalControl.Instance.Scene_Lock = false;
         SceneManager.LoadScene("Main");
     }
     // Update is called once per frame
