@@ -22,9 +22,10 @@ public static class Program
         string line;
         while (!Engine.QuitCalled && (line = input.ReadLine()) != null)
         {
-            if (!Play(line.Trim()))
+            line = line.Trim();
+            if (!Play(line))
             {
-                output.WriteLine("No active button named " + line.Trim());
+                output.WriteLine("No active button named " + line);
                 continue;
             }
             Show(output);
