@@ -38,7 +38,7 @@ namespace UnityEngine
 
         public static GameObject Find(string name)
         {
-            return Engine.objects.Find(o => o.activeSelf && o.name == name);
+            return Engine.Objects.FirstOrDefault(o => o.name == name);
         }
 
         public T GetComponent<T>()
