@@ -13,6 +13,9 @@ public class FailButton : MonoBehaviour
     }
     public void GoNextScene(GameObject NScene)
     {
+        // Ends the lost game, so the Start scene's copy of GlobalControl begins a new one.
+        Destroy(GlobalControl.Instance.gameObject);
+        GlobalControl.Instance = null;
         SceneManager.LoadScene("Start");
     }
     // Update is called once per frame

@@ -13,6 +13,8 @@ public class MainToStart : MonoBehaviour
     }
     public void GoNextScene(GameObject NScene)
     {
+        // Pauses the timed ticks outside the Main scene.
+        GlobalControl.Instance.Scene_Lock = true;
         SceneManager.LoadScene("Start");
     }
     // Update is called once per frame

@@ -172,9 +172,10 @@ public class GameTests
     [Fact]
     public void BackToStartFromMain()
     {
-        Play("StartButton", "ToStart");
+        Play("StartButton", "ToStart", "60");
         Assert.Equal("Start", Engine.Scene);
         Assert.NotNull(GameObject.Find("StartButton"));
+        Assert.Equal(2019f, Game.year);
     }
 
     [Fact]
@@ -197,6 +198,11 @@ public class GameTests
         Assert.EndsWith("is:" + Game.Score, Shown("FailText"));
         Play("FailButton");
         Assert.Equal("Start", Engine.Scene);
+        Play("StartButton", "30");
+        Assert.Equal(2019.5f, Game.year);
+        Game.HP = 0;
+        Play("2");
+        Assert.Equal("Fail", Engine.Scene);
     }
 
     [Fact]
@@ -204,8 +210,10 @@ public class GameTests
     {
         Play("StartButton");
         Game.HP = -5;
-        Play("2", "FailButton", "60");
-        Assert.Equal("Start", Engine.Scene);
+        Play("2");
+        GameObject shown = GameObject.Find("FailText");
+        Play("60");
+        Assert.Same(shown, GameObject.Find("FailText"));
     }
 
     [Fact]
