@@ -9,7 +9,7 @@ public class StartToRM : MonoBehaviour
     {
         // Found by name "RMEButton"; throws if the object or its Button is missing.
         GameObject RM = GameObject.Find("RMEButton");
-        RM.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(delegate { GoNextScene(RM); });
+        RM.GetComponent<Button>().onClick.AddListener(delegate { GoNextScene(RM); });
     }
     public void GoNextScene(GameObject NScene)
     {
