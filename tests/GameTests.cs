@@ -7,7 +7,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// The jobs of ../shared/jobs.md, played through the example's scenes as a player types them.
+/// The game played through the example's scenes as a player types it.
 /// </summary>
 public class GameTests
 {
